@@ -280,6 +280,8 @@ namespace Office365ToPSTConverter
 
         private ExchangeService exchangeService;
 
+        private static RemoteCertificateValidationCallback certificateCallback;
+
         public bool connecting_thread
         {
             get
@@ -311,7 +313,7 @@ namespace Office365ToPSTConverter
             ActivationStatusText = StringLookup.StringLookup.DamuTjr1E4(2876);
             PendingMessage = "";
             License = new Lisense();
-            productInfo = new Product();
+            productInfo = LoadProductInfo();
             DefaultSourcePath = StringLookup.StringLookup.DamuTjr1E4(0);
             DefaultExportPath = StringLookup.StringLookup.DamuTjr1E4(46);
             SourcePathText = "";
@@ -357,6 +359,18 @@ namespace Office365ToPSTConverter
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Reads the product data shipped beside the program (product.xml).
+        /// </summary>
+        private static Product LoadProductInfo()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Form1).Assembly.Location), "product.xml");
+            using (System.IO.Stream stream = System.IO.File.OpenRead(path))
+            {
+                return (Product)new System.Xml.Serialization.XmlSerializer(typeof(Product)).Deserialize(stream);
+            }
         }
 
         private void InitializeCpuTimer()

@@ -40,7 +40,7 @@ namespace Office365ToPSTConverter
                 exchangeVersionComboBox.Enabled = false;
             }
 
-            ServiceNameText = StringLookup.StringLookup.GetString(12626);
+            ServiceNameText = StringLookup.StringLookup.GetString(12936);
         }
 
         private bool IsValidEmail(string inputemail)
@@ -94,7 +94,7 @@ namespace Office365ToPSTConverter
 
                 else
                 {
-                    C0hfg7topC.Text = StringLookup.StringLookup.GetString(12638);
+                    footerStatusLabel.Text = StringLookup.StringLookup.GetString(12638);
 
                     busyProgressBar.Style = ProgressBarStyle.Marquee;
                 }
@@ -112,7 +112,7 @@ namespace Office365ToPSTConverter
                 {
                     if (this.connecting_thread == false)
                     {
-                        C0hfg7topC.Text = errormessage;
+                        footerStatusLabel.Text = errormessage;
                     }
 
                     busyProgressBar.Style = ProgressBarStyle.Blocks;
@@ -426,7 +426,7 @@ namespace Office365ToPSTConverter
 
                         this.userMailBoxFolder.Add(userMailBoxFolder);
 
-                        C0hfg7topC.Text = StringLookup.StringLookup.GetString(13652) + folder.DisplayName;
+                        footerStatusLabel.Text = StringLookup.StringLookup.GetString(13652) + folder.DisplayName;
 
                         AddFoldersToTree(folderNode, folder.Id);
                     }
@@ -581,7 +581,7 @@ namespace Office365ToPSTConverter
                 emailTextBox2.Enabled = false;
                 browseButton.Enabled = false;
 
-                C0hfg7topC.Text = "";
+                footerStatusLabel.Text = "";
             }
         }
 
@@ -624,7 +624,7 @@ namespace Office365ToPSTConverter
 
                     if (connecting_thread == true)
                     {
-                        C0hfg7topC.Text = StringLookup.StringLookup.GetString(14406);
+                        footerStatusLabel.Text = StringLookup.StringLookup.GetString(14406);
 
                         infoLabel.Text = StringLookup.StringLookup.GetString(14480);
 
@@ -665,12 +665,12 @@ namespace Office365ToPSTConverter
                             emailTextBox2.Enabled = false;
                             browseButton.Enabled = false;
 
-                            C0hfg7topC.Text = "";
+                            footerStatusLabel.Text = "";
                         }
 
                         loginPage.Enabled = true;
 
-                        C0hfg7topC.Text = "";
+                        footerStatusLabel.Text = "";
                     }
 
                     else
@@ -685,7 +685,7 @@ namespace Office365ToPSTConverter
 
                         browseButton.Text = StringLookup.StringLookup.GetString(14566);
 
-                        C0hfg7topC.Text = StringLookup.StringLookup.GetString(14598) + errormessage;
+                        footerStatusLabel.Text = StringLookup.StringLookup.GetString(14598) + errormessage;
                     }
 
                     loginPage.Enabled = true;
@@ -734,7 +734,7 @@ namespace Office365ToPSTConverter
 
                     if (connecting_thread == true)
                     {
-                        C0hfg7topC.Text = StringLookup.StringLookup.GetString(14406);
+                        footerStatusLabel.Text = StringLookup.StringLookup.GetString(14406);
 
                         infoLabel.Text = StringLookup.StringLookup.GetString(14480);
 
@@ -774,10 +774,10 @@ namespace Office365ToPSTConverter
                             emailTextBox.Enabled = false;
                             emailTextBox2.Enabled = false;
 
-                            C0hfg7topC.Text = "";
+                            footerStatusLabel.Text = "";
                         }
 
-                        C0hfg7topC.Text = "";
+                        footerStatusLabel.Text = "";
 
                         loginPage.Enabled = true;
                     }
@@ -792,7 +792,7 @@ namespace Office365ToPSTConverter
 
                         browseButton.Text = StringLookup.StringLookup.GetString(14566);
 
-                        C0hfg7topC.Text = StringLookup.StringLookup.GetString(14598) + errormessage;
+                        footerStatusLabel.Text = StringLookup.StringLookup.GetString(14598) + errormessage;
                     }
 
                     loginPage.Enabled = true;
@@ -839,7 +839,7 @@ namespace Office365ToPSTConverter
 
         private void OnNextOrFinishClick(object sender, EventArgs e)
         {
-            if (mnef19mS1H.Text == StringLookup.StringLookup.GetString(14932))
+            if (nextButton.Text == StringLookup.StringLookup.GetString(14932))
             {
                 wizard.ClickNext();
             }
@@ -853,6 +853,45 @@ namespace Office365ToPSTConverter
         private void OnBackClick(object sender, EventArgs e)
         {
             wizard.ClickBack();
+            backButton.Enabled = wizard.CurrentPageIndex > 0;
+        }
+
+        /// <summary>
+        /// The wizard's Next handler. The sign-in page is left only once the mailboxes are loaded,
+        /// and the output-folder page only with a folder chosen; leaving that page starts the
+        /// export, which disables Back and moves on to the finish page itself.
+        /// </summary>
+        private void OnWizardNext(object sender, AdvancedWizardControl.EventArguments.WizardEventArgs e)
+        {
+            AdvancedWizardControl.WizardPages.AdvancedWizardPage page = wizard.WizardPages[e.CurrentPageIndex];
+
+            if (page == loginPage && !mailboxesLoaded)
+            {
+                e.Cancel = true;
+
+                System.Windows.Forms.MessageBox.Show("Please sign in first.", this.productInfo.pd_title);
+            }
+
+            else if (page == exportPage && string.IsNullOrEmpty(ActivationCode))
+            {
+                e.Cancel = true;
+
+                System.Windows.Forms.MessageBox.Show("Please choose the folder to save to.", this.productInfo.pd_title);
+            }
+
+            else if (page == exportPage)
+            {
+                exportWorker = new System.ComponentModel.BackgroundWorker();
+
+                exportWorker.DoWork += ExportMailboxes;
+
+                exportWorker.RunWorkerAsync();
+            }
+
+            else
+            {
+                backButton.Enabled = true;
+            }
         }
 
         #endregion

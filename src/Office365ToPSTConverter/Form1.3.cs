@@ -76,7 +76,43 @@ namespace Office365ToPSTConverter
             // Nothing opens when product info was never loaded or has no buy address, so a missing
             // URL never reaches Process.Start.
             if (productInfo != null && !string.IsNullOrEmpty(productInfo.pd_buyurl))
-                Process.Start(productInfo.pd_buyurl);
+                OpenInShell(productInfo.pd_buyurl);
+        }
+
+        /// <summary>
+        /// Opens an address or a folder with its associated program. Where Mono's shell execute
+        /// fails to hand it to xdg-open (it throws "Cannot find the specified file"), xdg-open is
+        /// started directly.
+        /// </summary>
+        private static void OpenInShell(string target)
+        {
+            try
+            {
+                Process.Start(target);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                Process.Start("xdg-open", "\"" + target + "\"");
+            }
+        }
+
+        private void OnHelpClicked(object sender, EventArgs e)
+        {
+            if (productInfo != null && !string.IsNullOrEmpty(productInfo.pd_helpurl))
+                OpenInShell(productInfo.pd_helpurl);
+        }
+
+        private void OnProductInfoClicked(object sender, EventArgs e)
+        {
+            OpenProductDialog(sender, e);
+        }
+
+        /// <summary>
+        /// Starts the conversion afresh from the sign-in page by starting the program anew.
+        /// </summary>
+        private void OnReloadClicked(object sender, EventArgs e)
+        {
+            Application.Restart();
         }
 
         private void OpenActivationForm(object sender, EventArgs e)
@@ -96,7 +132,7 @@ namespace Office365ToPSTConverter
         /// </summary>
         private void NextOrExitClick(object sender, EventArgs e)
         {
-            if (mnef19mS1H.Text == StringLookup.StringLookup.DamuTjr1E4(14932))
+            if (nextButton.Text == StringLookup.StringLookup.DamuTjr1E4(14932))
             {
                 wizard.ClickNext();
             }

@@ -14,7 +14,6 @@ namespace Office365ToPSTConverter
         private Label usernameLabel;
         private Label folderHeaderLabel;
         private Label footerStatusLabel;
-        private Button nextButton;
 
         #region Designer
 		/// <summary>
@@ -1585,7 +1584,7 @@ namespace Office365ToPSTConverter
 			this.nextButton.Name = "nextButton";
 			this.nextButton.Size = new Size(135, 34);
 			this.nextButton.TabIndex = 14;
-			this.nextButton.Text = "PrZ1uKw0UY";
+			this.nextButton.Text = StringLookup.StringLookup.DamuTjr1E4(14932);
 			this.nextButton.TextAlign = ContentAlignment.MiddleRight;
 			this.nextButton.TextImageRelation = TextImageRelation.TextBeforeImage;
 			this.nextButton.UseVisualStyleBackColor = false;

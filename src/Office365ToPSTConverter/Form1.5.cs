@@ -18,9 +18,10 @@ namespace Office365ToPSTConverter
         #region Title
 
         /// <summary>
-        /// Picks the title and the mailbox-list placeholder text from the activation check. Each
-        /// branch sets ActivationStatusText before the title, so a failure while building the title
-        /// still leaves the placeholder changed.
+        /// Picks the title and ActivationStatusText from the activation check. The demo branch sets
+        /// "trial", which ExportMailboxes tests to stop each folder after 31 items. Each branch sets
+        /// ActivationStatusText before the title, so a failure while building the title still
+        /// leaves it changed.
         /// </summary>
         private void UpdateTitle()
         {
@@ -41,7 +42,7 @@ namespace Office365ToPSTConverter
             {
                 try
                 {
-                    ActivationStatusText = "<Master List>";
+                    ActivationStatusText = "trial";
                     this.Text = productInfo.pd_title + " Demo Version - " + productInfo.pd_version;
                 }
                 catch (Exception ex)
@@ -50,6 +51,20 @@ namespace Office365ToPSTConverter
                 }
             }
 
+        }
+
+        /// <summary>
+        /// True only while the program holds a licence that the vendor's activation service has
+        /// confirmed. The program ships none; ActivationForm asks the service for one.
+        /// </summary>
+        private bool software_activation()
+        {
+            return IsLicenseConfirmed(License);
+        }
+
+        internal static bool IsLicenseConfirmed(Lisense lc)
+        {
+            return lc != null && lc.STATUS == "Active";
         }
 
         #endregion Title
@@ -78,7 +93,7 @@ namespace Office365ToPSTConverter
         /// </summary>
         private void ShowDownloadInfo()
         {
-            mnef19mS1H.Enabled = false;
+            nextButton.Enabled = false;
             backButton.Enabled = false;
             PathLabel.Text = ActivationCode;
             ModeLabel.Text = ExportFormat.ToUpper();
@@ -95,9 +110,9 @@ namespace Office365ToPSTConverter
             // the wizard does not advance.
             System.Diagnostics.Process.Start(ActivationCode);
             wizard.ClickNext();
-            mnef19mS1H.Text = "Browse XML File";
+            nextButton.Text = "Browse XML File";
             StatusLabel.Text = "Select XML File";
-            mnef19mS1H.Enabled = true;
+            nextButton.Enabled = true;
             backButton.Enabled = false;
         }
 
@@ -107,7 +122,7 @@ namespace Office365ToPSTConverter
         /// </summary>
         private void ShowConnectingStatus()
         {
-            C0hfg7topC.Text = "Loading all Mailbox";
+            footerStatusLabel.Text = "Loading all Mailbox";
             busyProgressBar.Style = ProgressBarStyle.Marquee;
         }
 
@@ -120,7 +135,7 @@ namespace Office365ToPSTConverter
         {
             if (!connecting_thread)
             {
-                C0hfg7topC.Text = errormessage;
+                footerStatusLabel.Text = errormessage;
             }
             busyProgressBar.Style = ProgressBarStyle.Blocks;
         }
@@ -187,7 +202,7 @@ namespace Office365ToPSTConverter
                     emailTextBox.Enabled = false;
                     emailTextBox2.Enabled = false;
                     browseButton.Enabled = false;
-                    C0hfg7topC.Text = "";
+                    footerStatusLabel.Text = "";
 
         }
         /// <summary>

@@ -72,6 +72,20 @@ namespace Office365ToPSTConverter
             }
         }
         /// <summary>
+        /// Returns the PST folder for a "/"-separated path under the store's root, making each
+        /// missing level with the given folder class. Empty parts are skipped.
+        /// </summary>
+        private FolderInfo AddFolder(string path, string folderClass)
+        {
+            FolderInfo folder = pstStorage.RootFolder;
+            foreach (string name in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                folder = folder.GetSubFolder(name) ?? folder.AddSubFolder(name, folderClass);
+            }
+            return folder;
+        }
+
+        /// <summary>
         /// Searches the tree depth-first. A direct child whose FullPath matches returns its Checked
         /// state at once. Otherwise the result comes from the recursive calls into children that
         /// have nodes of their own, and it is false when nothing matches or an error is thrown.
@@ -136,6 +150,23 @@ namespace Office365ToPSTConverter
         }
 
         /// <summary>
+        /// Would turn the licence file's name into the mail library's licence text. That text is
+        /// hidden in the original build and no decoder is written, so the text goes on unchanged.
+        /// </summary>
+        private static string DecryptString(string text)
+        {
+            return text;
+        }
+
+        /// <summary>
+        /// The second step of the same hidden transform; it too hands its text on unchanged.
+        /// </summary>
+        private static string dDI1ycoppT(string text)
+        {
+            return text;
+        }
+
+        /// <summary>
         /// DoWork handler of a BackgroundWorker, so it runs off the UI thread. Every control change
         /// goes through Invoke when InvokeRequired is true.
         /// </summary>
@@ -145,7 +176,7 @@ namespace Office365ToPSTConverter
             {
                 Invoke((MethodInvoker)(delegate
                 {
-                    mnef19mS1H.Enabled = false;
+                    nextButton.Enabled = false;
                     backButton.Enabled = false;
                     PathLabel.Text = ActivationCode;
                     ModeLabel.Text = ExportFormat.ToUpper();
@@ -153,7 +184,7 @@ namespace Office365ToPSTConverter
             }
             else
             {
-                mnef19mS1H.Enabled = false;
+                nextButton.Enabled = false;
                 backButton.Enabled = false;
                 PathLabel.Text = ActivationCode;
                 ModeLabel.Text = ExportFormat.ToUpper();
@@ -550,21 +581,21 @@ namespace Office365ToPSTConverter
                 {
                     // Opens the output folder in the shell when all mailboxes are done, then moves
                     // the wizard to its final page and leaves only Exit enabled.
-                    System.Diagnostics.Process.Start(ActivationCode);
+                    OpenInShell(ActivationCode);
                     wizard.ClickNext();
                     StatusLabel.Text = "Conversion complete!";
-                    mnef19mS1H.Text = "Exit";
-                    mnef19mS1H.Enabled = true;
+                    nextButton.Text = "Exit";
+                    nextButton.Enabled = true;
                     backButton.Enabled = false;
                 }));
             }
             else
             {
-                System.Diagnostics.Process.Start(ActivationCode);
+                OpenInShell(ActivationCode);
                 wizard.ClickNext();
                 StatusLabel.Text = "Conversion complete!";
-                mnef19mS1H.Text = "Exit";
-                mnef19mS1H.Enabled = true;
+                nextButton.Text = "Exit";
+                nextButton.Enabled = true;
                 backButton.Enabled = false;
             }
         }

@@ -12,5 +12,14 @@ namespace Office365ToPSTConverter.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.mailtools.example/activate")]
+        public string ActivationUrl {
+            get {
+                return ((string)(this["ActivationUrl"]));
+            }
+        }
     }
 }
