@@ -366,7 +366,7 @@ namespace Office365ToPSTConverter
         /// </summary>
         private static Product LoadProductInfo()
         {
-            string path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Form1).Assembly.Location), "product.xml");
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "product.xml");
             using (System.IO.Stream stream = System.IO.File.OpenRead(path))
             {
                 return (Product)new System.Xml.Serialization.XmlSerializer(typeof(Product)).Deserialize(stream);

@@ -103,7 +103,7 @@ namespace Office365ToPSTConverter
                     }
                     else if (subNode.Nodes.Count > 0)
                     {
-                        returnval = GetNodeFromPath(subNode, path);
+                        returnval |= GetNodeFromPath(subNode, path);
                     }
                 }
             }
