@@ -124,6 +124,8 @@ namespace Office365ToPSTConverter
             frmactivation.FormClosed += IgnoreFormClosedFourth;
 
             frmactivation.ShowDialog();
+            // A licence the activation service confirmed takes effect at once.
+            UpdateTitle();
         }
 
         /// <summary>
