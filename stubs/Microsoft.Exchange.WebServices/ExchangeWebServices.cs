@@ -72,10 +72,9 @@ namespace Microsoft.Exchange.WebServices.Data
     {
         public FolderId(WellKnownFolderName folderName) { FolderName = folderName; }
 
-        public FolderId(WellKnownFolderName folderName, Mailbox mailbox) : this(folderName) { Mailbox = mailbox; }
+        public FolderId(WellKnownFolderName folderName, Mailbox mailbox) : this(folderName) { }
 
         public WellKnownFolderName? FolderName { get; private set; }
-        public Mailbox Mailbox { get; private set; }
 
         public static implicit operator FolderId(WellKnownFolderName folderName) { return new FolderId(folderName); }
     }

@@ -10,14 +10,7 @@ namespace System.Management.Automation
 {
     public sealed class PSCredential
     {
-        public PSCredential(string userName, SecureString password)
-        {
-            UserName = userName;
-            Password = password;
-        }
-
-        public string UserName { get; private set; }
-        public SecureString Password { get; private set; }
+        public PSCredential(string userName, SecureString password) { }
     }
 
     public class PSMemberInfo
@@ -57,7 +50,7 @@ namespace System.Management.Automation.Runspaces
             ConnectionUri = uri;
         }
 
-        public Uri ConnectionUri { get; private set; }
+        internal Uri ConnectionUri { get; private set; }
         public int MaximumConnectionRedirectionCount { get; set; }
     }
 
@@ -97,12 +90,8 @@ namespace System.Management.Automation.Runspaces
     {
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
-        public Command(string command)
-        {
-            CommandText = command;
-        }
+        public Command(string command) { }
 
-        public string CommandText { get; private set; }
         public IDictionary<string, object> Parameters { get { return parameters; } }
     }
 
