@@ -74,6 +74,11 @@ namespace Office365ToPSTConverter
         private void OnActivationFormLoad(object sender, EventArgs e)
         {
             Text = pd.pd_title;
+            ShowLicenseState();
+        }
+
+        private void ShowLicenseState()
+        {
             stateLabel.Text = pd.pd_title + Environment.NewLine + LicenseState(lc);
         }
 
@@ -107,7 +112,7 @@ namespace Office365ToPSTConverter
                 }
                 foreach (PropertyInfo field in typeof(Lisense).GetProperties())
                     field.SetValue(lc, field.GetValue(answer));
-                stateLabel.Text = pd.pd_title + Environment.NewLine + LicenseState(lc);
+                ShowLicenseState();
             }
             catch (Exception ex)
             {
