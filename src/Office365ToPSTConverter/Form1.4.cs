@@ -214,9 +214,9 @@ namespace Office365ToPSTConverter
 			this.toolsMenuItem.Name = "toolsMenuItem";
 			this.toolsMenuItem.Size = new Size(108, 22);
 			this.toolsMenuItem.Text = "PrZ1uKw0UY";
-			// The drop-down entries under the menu bar get their handlers here. helpMenuItem has
-			// no Click handler.
+			// The drop-down entries under the menu bar get their handlers here.
 			this.toolsMenuItem.Click += new EventHandler(this.OnReloadClicked);
+			this.helpMenuItem.Click += new EventHandler(this.ExitClick);
 			// 
 			// helpMenuItem
 			// 

@@ -54,7 +54,7 @@ namespace Office365ToPSTConverter.Tests
         }
 
         [Fact]
-        public void OpensOnTheSignInPageWithTheDemoTitleAndTheTrialLimit()
+        public void OpensOnTheSignInPageWithTheDemoTitleAndTheTrialLimitAndTheMenusExitClosesIt()
         {
             Assert.Equal(DemoTitle, form.Text);
             Assert.Equal(0, Wizard.CurrentPageIndex);
@@ -62,6 +62,8 @@ namespace Office365ToPSTConverter.Tests
             Assert.False(Control("folderPage").Visible);
             Assert.False((bool)Call("software_activation"));
             Assert.Equal("trial", Get("ActivationStatusText"));
+            ((ToolStripMenuItem)Get("helpMenuItem")).PerformClick();
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]
