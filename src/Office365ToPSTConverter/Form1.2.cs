@@ -70,7 +70,7 @@ namespace Office365ToPSTConverter
             connectThread = new Thread(ConnectWorker);
             connectThread.Start();
 
-            while (connecting_thread == false)
+            while (connecting_thread == false && connectThread.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
@@ -294,6 +294,8 @@ namespace Office365ToPSTConverter
 
             System.Collections.Generic.List<string> MailBoxList = new System.Collections.Generic.List<string>();
 
+            System.Management.Automation.Runspaces.Runspace runspace = null;
+
             try
             {
                 System.Security.SecureString securePassword = new System.Security.SecureString();
@@ -327,7 +329,7 @@ namespace Office365ToPSTConverter
 
                 connectionInfo.MaximumConnectionRedirectionCount = 4;
 
-                System.Management.Automation.Runspaces.Runspace runspace = System.Management.Automation.Runspaces.RunspaceFactory.CreateRunspace(connectionInfo);
+                runspace = System.Management.Automation.Runspaces.RunspaceFactory.CreateRunspace(connectionInfo);
 
                 runspace.Open();
 
@@ -371,6 +373,11 @@ namespace Office365ToPSTConverter
             catch (Exception ex)
             {
                 this.errormessage = ex.Message;
+
+                if (runspace != null)
+                {
+                    runspace.Dispose();
+                }
             }
 
             return MailBoxList;
@@ -417,7 +424,7 @@ namespace Office365ToPSTConverter
                             foldername = folder.DisplayName;
                         }
 
-                        int imageindex = GetFolderImageIndex(foldername, folder.FolderClass);
+                        int imageindex = GetFolderImageIndex(foldername, folder.FolderClass ?? "");
 
                         System.Windows.Forms.TreeNode folderNode = parentNode.Nodes.Add(foldername, foldername, imageindex, imageindex);
 

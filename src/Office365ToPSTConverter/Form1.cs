@@ -189,8 +189,10 @@ namespace Office365ToPSTConverter
                 PathLabel.Text = ActivationCode;
                 ModeLabel.Text = ExportFormat.ToUpper();
             }
-            // Each mailbox is exported on its own. An exception for one mailbox is swallowed and
-            // the loop moves on to the next.
+            // Counts the items, pages, folders and mailboxes that failed to export.
+            int failures = 0;
+            // Each mailbox is exported on its own. An exception for one mailbox is counted and the
+            // loop moves on to the next.
             foreach (UserMailBox userMailBox in userMailBox)
             {
                 try
@@ -214,9 +216,8 @@ namespace Office365ToPSTConverter
                             if (subFolderFromAllFolder.FolderNode.Checked)
                             {
                                 string srcPath = subFolderFromAllFolder.FolderNode.FullPath;
-                                // Replace removes every occurrence of the username, not just the
-                                // leading tree root.
-                                string srcPath2 = srcPath.Replace(userMailBox.username, "");
+                                // Only the leading tree root, the username, is removed.
+                                string srcPath2 = srcPath.Substring(userMailBox.username.Length);
                                 srcPath2 = srcPath2.Replace(@"\", "/");
                                 srcPath2 = srcPath2.Replace(@"\", "/");
                                 srcPath2 = srcPath2.Replace(@"\", "/");
@@ -392,6 +393,7 @@ namespace Office365ToPSTConverter
                                                         }
                                                         catch
                                                         {
+                                                            failures++;
                                                         }
                                                     }
                                                     else if (itm.ItemClass == "IPM.Contact")
@@ -439,6 +441,7 @@ namespace Office365ToPSTConverter
                                                         }
                                                         catch
                                                         {
+                                                            failures++;
                                                         }
                                                     }
                                                     else
@@ -490,6 +493,7 @@ namespace Office365ToPSTConverter
                                                         }
                                                         catch
                                                         {
+                                                            failures++;
                                                         }
                                                     }
 
@@ -523,7 +527,7 @@ namespace Office365ToPSTConverter
                                                         }
                                                     }
                                                     // i advances even when the item failed, because the
-                                                    // per-type catches above swallow the error. The
+                                                    // per-type catches above count the error. The
                                                     // progress bar and file names therefore keep
                                                     // counting.
                                                     i++;
@@ -534,9 +538,8 @@ namespace Office365ToPSTConverter
                                             }
 
                                             // The offset moves to the next page before
-                                            // MoreAvailable is checked. If FindItems throws,
-                                            // findResults keeps the previous page, and the loop
-                                            // condition reads that older result.
+                                            // MoreAvailable is checked. If FindItems throws, the
+                                            // folder's remaining pages are given up.
                                             if (findResults.NextPageOffset.HasValue)
                                             {
                                                 groupView.Offset = findResults.NextPageOffset.Value;
@@ -544,6 +547,8 @@ namespace Office365ToPSTConverter
                                         }
                                         catch
                                         {
+                                            failures++;
+                                            break;
                                         }
                                     } while (findResults.MoreAvailable);
                                 }
@@ -561,6 +566,7 @@ namespace Office365ToPSTConverter
                         }
                         catch
                         {
+                            failures++;
                         }
                     }
                     // The store is closed after all of a mailbox's folders, before the next
@@ -572,6 +578,7 @@ namespace Office365ToPSTConverter
                 }
                 catch
                 {
+                    failures++;
                 }
             }
 
@@ -584,6 +591,10 @@ namespace Office365ToPSTConverter
                     OpenInShell(ActivationCode);
                     wizard.ClickNext();
                     StatusLabel.Text = "Conversion complete!";
+                    if (failures > 0)
+                    {
+                        finishMessageLabel.Text = failures + " items or folders could not be exported";
+                    }
                     nextButton.Text = "Exit";
                     nextButton.Enabled = true;
                     backButton.Enabled = false;
@@ -594,6 +605,10 @@ namespace Office365ToPSTConverter
                 OpenInShell(ActivationCode);
                 wizard.ClickNext();
                 StatusLabel.Text = "Conversion complete!";
+                if (failures > 0)
+                {
+                    finishMessageLabel.Text = failures + " items or folders could not be exported";
+                }
                 nextButton.Text = "Exit";
                 nextButton.Enabled = true;
                 backButton.Enabled = false;

@@ -89,7 +89,7 @@ namespace Office365ToPSTConverter.Tests
             ((RadioButton)Control("domainRadioButton")).Checked = true;
             Assert.True(Control("domainTextBox").Enabled);
             Assert.True(Control("exchangeVersionComboBox").Enabled);
-            // TryConnectExchange tests this key for a Secure Way sign-in; any other value waits forever.
+            // TryConnectExchange tests this key for a Secure Way sign-in.
             Assert.Equal("#12936", Get("ServiceNameText"));
             Control("domainTextBox").Text = "tenant";
             ((ComboBox)Control("exchangeVersionComboBox")).SelectedIndex = 1;
@@ -107,6 +107,12 @@ namespace Office365ToPSTConverter.Tests
             Assert.All(new[] { "emailTextBox", "emailTextBox2", "browseButton", "loginPage" }, name => Assert.True(Control(name).Enabled));
             Click("exchangeRadioButton");
             Assert.False(Control("domainTextBox").Enabled);
+
+            // A service name that neither branch matches ends the sign-in instead of waiting forever.
+            Set("ServiceNameText", "");
+            Click("browseButton");
+            Assert.Equal("#14598", Control("footerStatusLabel").Text);
+            Assert.True(Control("loginPage").Enabled);
         }
 
         [Fact]
@@ -140,9 +146,15 @@ namespace Office365ToPSTConverter.Tests
             Assert.Equal("Please choose the folder to save to.", dialogs[0]);
             Assert.Equal(3, Wizard.CurrentPageIndex);
 
+            // A checked folder that cannot be bound (no server answers) is reported, not dropped.
+            TreeNode root = ((TreeView)Control("folderTree")).Nodes.Add("user@mailtools.example");
+            UserMailBoxFolder inbox = new UserMailBoxFolder { FolderNode = root.Nodes.Add("Inbox"), folder = (Microsoft.Exchange.WebServices.Data.Folder)Activator.CreateInstance(typeof(Microsoft.Exchange.WebServices.Data.Folder), true) };
+            form.userMailBox.Add(new UserMailBox { username = root.Text, RootNode = root, folderList = new List<UserMailBoxFolder> { inbox } });
+            root.Checked = true;
             Set("ActivationCode", Path.GetTempPath());
             Click("nextButton");
             Pump(() => Wizard.CurrentPageIndex == 5);
+            Assert.Equal("1 items or folders could not be exported", Control("finishMessageLabel").Text);
             Assert.Equal("Exit", Control("nextButton").Text);
             Assert.False(Control("backButton").Enabled);
             Click("nextButton");
