@@ -1584,7 +1584,7 @@ namespace Office365ToPSTConverter
 			this.nextButton.Name = "nextButton";
 			this.nextButton.Size = new Size(135, 34);
 			this.nextButton.TabIndex = 14;
-			this.nextButton.Text = StringLookup.StringLookup.DamuTjr1E4(14932);
+			this.nextButton.Text = StringLookup.StringLookup.GetString(14932);
 			this.nextButton.TextAlign = ContentAlignment.MiddleRight;
 			this.nextButton.TextImageRelation = TextImageRelation.TextBeforeImage;
 			this.nextButton.UseVisualStyleBackColor = false;

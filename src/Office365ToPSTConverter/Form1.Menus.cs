@@ -25,32 +25,32 @@ namespace Office365ToPSTConverter
         {
             // Each ShowStepHint handler only overwrites ExportFormat with a different looked-up
             // string; the last radio or hint event raised decides the value used later.
-            this.ExportFormat = StringLookup.StringLookup.DamuTjr1E4(2844);
+            this.ExportFormat = StringLookup.StringLookup.GetString(2844);
         }
 
         private void ShowStepHintTwo(object sender, EventArgs e)
         {
-            this.ExportFormat = StringLookup.StringLookup.DamuTjr1E4(12116);
+            this.ExportFormat = StringLookup.StringLookup.GetString(12116);
         }
 
         private void ShowStepHintThree(object sender, EventArgs e)
         {
-            this.ExportFormat = StringLookup.StringLookup.DamuTjr1E4(12126);
+            this.ExportFormat = StringLookup.StringLookup.GetString(12126);
         }
 
         private void ShowStepHintFour(object sender, EventArgs e)
         {
-            this.ExportFormat = StringLookup.StringLookup.DamuTjr1E4(12528);
+            this.ExportFormat = StringLookup.StringLookup.GetString(12528);
         }
 
         private void ShowStepHintFive(object sender, EventArgs e)
         {
-            this.ExportFormat = StringLookup.StringLookup.DamuTjr1E4(12148);
+            this.ExportFormat = StringLookup.StringLookup.GetString(12148);
         }
 
         private void ShowStepHintSix(object sender, EventArgs e)
         {
-            this.ExportFormat = StringLookup.StringLookup.DamuTjr1E4(12138);
+            this.ExportFormat = StringLookup.StringLookup.GetString(12138);
         }
 
         private void ExitClick(object sender, EventArgs e)
@@ -60,15 +60,15 @@ namespace Office365ToPSTConverter
 
         private void OpenProductDialog(object sender, EventArgs e)
         {
-            AKU16XHeKQBc4rxYSn.ProductDialog frmemgroups = new AKU16XHeKQBc4rxYSn.ProductDialog();
-            frmemgroups.StartPosition = FormStartPosition.CenterParent;
+            ProductDialog productDialog = new ProductDialog();
+            productDialog.StartPosition = FormStartPosition.CenterParent;
             // Product info and license must be handed over before ShowDialog, because the dialog
             // is modal and reads them while open.
-            frmemgroups.hCAeritPB(this.productInfo);
-            frmemgroups.tnyaJHZo8(this.License);
-            frmemgroups.FormClosed += IgnoreFormClosedThird;
+            productDialog.SetProduct(this.productInfo);
+            productDialog.SetLicense(this.License);
+            productDialog.FormClosed += IgnoreFormClosedThird;
 
-            frmemgroups.ShowDialog();
+            productDialog.ShowDialog();
         }
 
         private void OpenBuyPage(object sender, EventArgs e)
@@ -134,7 +134,7 @@ namespace Office365ToPSTConverter
         /// </summary>
         private void NextOrExitClick(object sender, EventArgs e)
         {
-            if (nextButton.Text == StringLookup.StringLookup.DamuTjr1E4(14932))
+            if (nextButton.Text == StringLookup.StringLookup.GetString(14932))
             {
                 wizard.ClickNext();
             }

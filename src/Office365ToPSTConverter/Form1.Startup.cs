@@ -308,14 +308,14 @@ namespace Office365ToPSTConverter
 
         public Form1()
         {
-            ExportFormat = StringLookup.StringLookup.DamuTjr1E4(2844);
-            ServiceNameText = StringLookup.StringLookup.DamuTjr1E4(2854);
-            ActivationStatusText = StringLookup.StringLookup.DamuTjr1E4(2876);
+            ExportFormat = StringLookup.StringLookup.GetString(2844);
+            ServiceNameText = StringLookup.StringLookup.GetString(2854);
+            ActivationStatusText = StringLookup.StringLookup.GetString(2876);
             PendingMessage = "";
             License = new Lisense();
             productInfo = LoadProductInfo();
-            DefaultSourcePath = StringLookup.StringLookup.DamuTjr1E4(0);
-            DefaultExportPath = StringLookup.StringLookup.DamuTjr1E4(46);
+            DefaultSourcePath = StringLookup.StringLookup.GetString(0);
+            DefaultExportPath = StringLookup.StringLookup.GetString(46);
             SourcePathText = "";
             TargetPathText = "";
             OutputFileName = "";
@@ -354,7 +354,7 @@ namespace Office365ToPSTConverter
             {
                 return true;
             }
-            if (System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.DamuTjr1E4(2888), StringLookup.StringLookup.DamuTjr1E4(2980), System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.GetString(2888), StringLookup.StringLookup.GetString(2980), System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 return true;
             }
@@ -388,12 +388,12 @@ namespace Office365ToPSTConverter
         {
             int cPUCOunter = getCPUCOunter();
             updateControl.Invoke(busyProgressBar, cPUCOunter.ToString());
-            updateControl.Invoke(cpuPercentLabel, cPUCOunter.ToString() + StringLookup.StringLookup.DamuTjr1E4(3028));
+            updateControl.Invoke(cpuPercentLabel, cPUCOunter.ToString() + StringLookup.StringLookup.GetString(3028));
         }
 
         public int getCPUCOunter()
         {
-            PerformanceCounter performanceCounter = new PerformanceCounter(StringLookup.StringLookup.DamuTjr1E4(3034), StringLookup.StringLookup.DamuTjr1E4(3056), StringLookup.StringLookup.DamuTjr1E4(3092));
+            PerformanceCounter performanceCounter = new PerformanceCounter(StringLookup.StringLookup.GetString(3034), StringLookup.StringLookup.GetString(3056), StringLookup.StringLookup.GetString(3092));
             performanceCounter.NextValue();
             Thread.Sleep(1000);
             return (int)performanceCounter.NextValue();
@@ -463,8 +463,8 @@ namespace Office365ToPSTConverter
             {
                 try
                 {
-                    ActivationStatusText = StringLookup.StringLookup.DamuTjr1E4(3108);
-                    this.Text = productInfo.pd_title + StringLookup.StringLookup.DamuTjr1E4(3120) + productInfo.pd_version;
+                    ActivationStatusText = StringLookup.StringLookup.GetString(3108);
+                    this.Text = productInfo.pd_title + StringLookup.StringLookup.GetString(3120) + productInfo.pd_version;
                     return;
                 }
                 catch (System.Exception ex)
@@ -475,8 +475,8 @@ namespace Office365ToPSTConverter
             }
             try
             {
-                ActivationStatusText = StringLookup.StringLookup.DamuTjr1E4(2876);
-                this.Text = productInfo.pd_title + StringLookup.StringLookup.DamuTjr1E4(3158) + productInfo.pd_version;
+                ActivationStatusText = StringLookup.StringLookup.GetString(2876);
+                this.Text = productInfo.pd_title + StringLookup.StringLookup.GetString(3158) + productInfo.pd_version;
             }
             catch (System.Exception ex)
             {

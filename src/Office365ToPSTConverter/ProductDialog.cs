@@ -1,9 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Office365ToPSTConverter;
 
-namespace AKU16XHeKQBc4rxYSn
+namespace Office365ToPSTConverter
 {
     /// <summary>
     /// The "Our Products" dialog: the product's title, version, company and copyright, and the
@@ -36,12 +35,12 @@ namespace AKU16XHeKQBc4rxYSn
             Load += new EventHandler(OnDialogLoad);
         }
 
-        public void hCAeritPB(Product pd)
+        public void SetProduct(Product pd)
         {
             product = pd;
         }
 
-        public void tnyaJHZo8(Lisense lc)
+        public void SetLicense(Lisense lc)
         {
             license = lc;
         }

@@ -8,15 +8,9 @@ namespace StringLookup
     /// </summary>
     public static class StringLookup
     {
-        public static string DamuTjr1E4(int key)
-        {
-            return "#" + key;
-        }
-
-        /// <summary>The same lookup under the name the sign-in code calls.</summary>
         public static string GetString(int key)
         {
-            return DamuTjr1E4(key);
+            return "#" + key;
         }
     }
 }
