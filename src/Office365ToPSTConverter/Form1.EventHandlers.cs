@@ -60,17 +60,17 @@ namespace Office365ToPSTConverter
         private void ConnectToExchange(string user, string password, string version, string domain)
         {
             this.username = user;
-            this.OutputFileName = password;
+            this.password = password;
             this.exchange_version = version;
             this.domain_name = domain;
-            this.connecting_thread = false;
+            this.connected = false;
 
             this.errormessage = "";
 
             connectThread = new Thread(ConnectWorker);
             connectThread.Start();
 
-            while (connecting_thread == false && connectThread.IsAlive)
+            while (connected == false && connectThread.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
@@ -101,7 +101,7 @@ namespace Office365ToPSTConverter
 
                 this.exservices = null;
 
-                this.connecting_thread = TryConnectExchange(username, OutputFileName, domain_name);
+                this.connected = TryConnectExchange(username, password, domain_name);
 
                 if (browseButton.InvokeRequired == true)
                 {
@@ -110,7 +110,7 @@ namespace Office365ToPSTConverter
 
                 else
                 {
-                    if (this.connecting_thread == false)
+                    if (this.connected == false)
                     {
                         footerStatusLabel.Text = errormessage;
                     }
@@ -138,7 +138,7 @@ namespace Office365ToPSTConverter
 
         private bool TryConnectExchange(string user, string password, string domain)
         {
-            this.connecting_thread = false;
+            this.connected = false;
 
             try
             {
@@ -158,7 +158,7 @@ namespace Office365ToPSTConverter
 
                         this.exservices.FindFolders(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot, folderview);
 
-                        this.connecting_thread = true;
+                        this.connected = true;
                     }
 
                     catch (Exception ex)
@@ -167,7 +167,7 @@ namespace Office365ToPSTConverter
 
                         this.errormessage = ex.Message;
 
-                        this.connecting_thread = false;
+                        this.connected = false;
                     }
                 }
 
@@ -188,14 +188,14 @@ namespace Office365ToPSTConverter
 
                         this.exservices.FindFolders(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot, folderview);
 
-                        this.connecting_thread = true;
+                        this.connected = true;
                     }
 
                     catch (Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                        this.connecting_thread = false;
+                        this.connected = false;
 
                         this.errormessage = ex.Message;
                     }
@@ -208,10 +208,10 @@ namespace Office365ToPSTConverter
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                this.connecting_thread = false;
+                this.connected = false;
             }
 
-            return this.connecting_thread;
+            return this.connected;
         }
 
         private static Microsoft.Exchange.WebServices.Data.ExchangeVersion ParseExchangeVersion(string versionText)
@@ -387,7 +387,7 @@ namespace Office365ToPSTConverter
         {
             if (Form1.certificateCallback == null)
             {
-                Form1.certificateCallback = new System.Net.Security.RemoteCertificateValidationCallback(AcceptAnyCertificate);
+                Form1.certificateCallback = new System.Net.Security.RemoteCertificateValidationCallback(AcceptValidCertificate);
             }
 
             System.Net.ServicePointManager.ServerCertificateValidationCallback = Form1.certificateCallback;
@@ -629,7 +629,7 @@ namespace Office365ToPSTConverter
 
                     this.exportProgressBar.Style = ProgressBarStyle.Continuous;
 
-                    if (connecting_thread == true)
+                    if (connected == true)
                     {
                         footerStatusLabel.Text = StringLookup.StringLookup.GetString(14406);
 
@@ -739,7 +739,7 @@ namespace Office365ToPSTConverter
 
                     this.exportProgressBar.Style = ProgressBarStyle.Continuous;
 
-                    if (connecting_thread == true)
+                    if (connected == true)
                     {
                         footerStatusLabel.Text = StringLookup.StringLookup.GetString(14406);
 
@@ -879,7 +879,7 @@ namespace Office365ToPSTConverter
                 System.Windows.Forms.MessageBox.Show("Please sign in first.", this.productInfo.pd_title);
             }
 
-            else if (page == exportPage && string.IsNullOrEmpty(ActivationCode))
+            else if (page == exportPage && string.IsNullOrEmpty(OutputFolder))
             {
                 e.Cancel = true;
 

@@ -178,7 +178,7 @@ namespace Office365ToPSTConverter
                 {
                     nextButton.Enabled = false;
                     backButton.Enabled = false;
-                    PathLabel.Text = ActivationCode;
+                    PathLabel.Text = OutputFolder;
                     ModeLabel.Text = ExportFormat.ToUpper();
                 }));
             }
@@ -186,7 +186,7 @@ namespace Office365ToPSTConverter
             {
                 nextButton.Enabled = false;
                 backButton.Enabled = false;
-                PathLabel.Text = ActivationCode;
+                PathLabel.Text = OutputFolder;
                 ModeLabel.Text = ExportFormat.ToUpper();
             }
             // Counts the items, pages, folders and mailboxes that failed to export.
@@ -199,11 +199,10 @@ namespace Office365ToPSTConverter
                 {
                     if (ExportFormat == "pst")
                     {
-                        // One PST per mailbox, named after the username, inside the output folder
-                        // held in ActivationCode.
-                        CreatePST(ActivationCode, userMailBox.username);
+                        // One PST per mailbox, named after the username, inside the output folder.
+                        CreatePST(OutputFolder, userMailBox.username);
                     }
-                    string path = ActivationCode;
+                    string path = OutputFolder;
                     // Only the mbox branch assigns this writer. It is replaced for each exported
                     // folder and disposed after that folder's items.
                     Aspose.Email.Storage.Mbox.MboxrdStorageWriter mboxWriter = null;
@@ -246,25 +245,25 @@ namespace Office365ToPSTConverter
                                     // File-based formats mirror the mailbox folder tree under the
                                     // output folder. CreateDirectory does nothing if the folder
                                     // already exists.
-                                    path = ActivationCode + "/" + srcPath2;
+                                    path = OutputFolder + "/" + srcPath2;
                                     path = path.Replace("//", "/");
                                     System.IO.Directory.CreateDirectory(path);
                                 }
                                 else if (ExportFormat == "emlx")
                                 {
-                                    path = ActivationCode + "/" + srcPath2;
+                                    path = OutputFolder + "/" + srcPath2;
                                     path = path.Replace("//", "/");
                                     System.IO.Directory.CreateDirectory(path);
                                 }
                                 else if (ExportFormat == "vcard")
                                 {
-                                    path = ActivationCode + "/" + srcPath2;
+                                    path = OutputFolder + "/" + srcPath2;
                                     path = path.Replace("//", "/");
                                     System.IO.Directory.CreateDirectory(path);
                                 }
                                 else if (ExportFormat == "msg")
                                 {
-                                    path = ActivationCode + "/" + srcPath2;
+                                    path = OutputFolder + "/" + srcPath2;
                                     path = path.Replace("//", "/");
                                     System.IO.Directory.CreateDirectory(path);
                                 }
@@ -272,7 +271,7 @@ namespace Office365ToPSTConverter
                                 {
                                     // Every format not matched above falls through to this branch
                                     // and is written as mbox.
-                                    path = ActivationCode + "/" + srcPath2;
+                                    path = OutputFolder + "/" + srcPath2;
                                     path = path.Replace("//", "/");
                                     System.IO.Directory.CreateDirectory(path);
                                     // Characters that could break a file name, or that are only
@@ -588,7 +587,7 @@ namespace Office365ToPSTConverter
                 {
                     // Opens the output folder in the shell when all mailboxes are done, then moves
                     // the wizard to its final page and leaves only Exit enabled.
-                    OpenInShell(ActivationCode);
+                    OpenInShell(OutputFolder);
                     wizard.ClickNext();
                     StatusLabel.Text = "Conversion complete!";
                     if (failures > 0)
@@ -602,7 +601,7 @@ namespace Office365ToPSTConverter
             }
             else
             {
-                OpenInShell(ActivationCode);
+                OpenInShell(OutputFolder);
                 wizard.ClickNext();
                 StatusLabel.Text = "Conversion complete!";
                 if (failures > 0)

@@ -14,10 +14,10 @@ namespace Office365ToPSTConverter
             DialogResult dr = fd.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                // The chosen folder is kept in ActivationCode and mirrored into the text box, so
+                // The chosen folder is kept in OutputFolder and mirrored into the text box, so
                 // both hold the same path after a pick; a cancelled dialog leaves both unchanged.
-                ActivationCode = fd.SelectedPath;
-                folderPathTextBox.Text = ActivationCode;
+                OutputFolder = fd.SelectedPath;
+                folderPathTextBox.Text = OutputFolder;
             }
         }
 

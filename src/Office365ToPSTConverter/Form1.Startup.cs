@@ -28,7 +28,7 @@ namespace Office365ToPSTConverter
     {
         private string LicenseKey;
 
-        private string ActivationCode;
+        private string OutputFolder;
 
         private string ExportFormat;
 
@@ -50,7 +50,7 @@ namespace Office365ToPSTConverter
 
         private string TargetPathText;
 
-        private string OutputFileName;
+        private string password;
 
         public BruteForce BruteForceSetting;
 
@@ -276,21 +276,21 @@ namespace Office365ToPSTConverter
 
         private ToolStripButton exitToolButton;
 
-        private bool connectingThread;
+        private bool connectSucceeded;
 
         private ExchangeService exchangeService;
 
         private static RemoteCertificateValidationCallback certificateCallback;
 
-        public bool connecting_thread
+        public bool connected
         {
             get
             {
-                return this.connectingThread;
+                return this.connectSucceeded;
             }
             set
             {
-                this.connectingThread = value;
+                this.connectSucceeded = value;
             }
         }
 
@@ -318,7 +318,7 @@ namespace Office365ToPSTConverter
             DefaultExportPath = StringLookup.StringLookup.GetString(46);
             SourcePathText = "";
             TargetPathText = "";
-            OutputFileName = "";
+            password = "";
             BruteForceSetting = new BruteForce();
             excelFileList = new List<ExcelFileList>();
             userMailBoxFolder = new List<UserMailBoxFolder>();
@@ -386,12 +386,12 @@ namespace Office365ToPSTConverter
 
         private void UpdateCpuUsage(object o)
         {
-            int cPUCOunter = getCPUCOunter();
-            updateControl.Invoke(busyProgressBar, cPUCOunter.ToString());
-            updateControl.Invoke(cpuPercentLabel, cPUCOunter.ToString() + StringLookup.StringLookup.GetString(3028));
+            int cpuUsage = GetCpuUsage();
+            updateControl.Invoke(busyProgressBar, cpuUsage.ToString());
+            updateControl.Invoke(cpuPercentLabel, cpuUsage.ToString() + StringLookup.StringLookup.GetString(3028));
         }
 
-        public int getCPUCOunter()
+        public int GetCpuUsage()
         {
             PerformanceCounter performanceCounter = new PerformanceCounter(StringLookup.StringLookup.GetString(3034), StringLookup.StringLookup.GetString(3056), StringLookup.StringLookup.GetString(3092));
             performanceCounter.NextValue();

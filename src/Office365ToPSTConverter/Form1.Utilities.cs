@@ -88,19 +88,19 @@ namespace Office365ToPSTConverter
 
         /// <summary>
         /// Locks navigation while the download details are on screen. PathLabel shows
-        /// ActivationCode as the download path, and ModeLabel shows the export format in upper
+        /// OutputFolder as the download path, and ModeLabel shows the export format in upper
         /// case.
         /// </summary>
         private void ShowDownloadInfo()
         {
             nextButton.Enabled = false;
             backButton.Enabled = false;
-            PathLabel.Text = ActivationCode;
+            PathLabel.Text = OutputFolder;
             ModeLabel.Text = ExportFormat.ToUpper();
         }
 
         /// <summary>
-        /// Opens the path in ActivationCode with its associated program, then moves the wizard on.
+        /// Opens the path in OutputFolder with its associated program, then moves the wizard on.
         /// The same button is reused as the XML browse button for the next page. Back stays
         /// disabled, so the user cannot return to the download page.
         /// </summary>
@@ -108,7 +108,7 @@ namespace Office365ToPSTConverter
         {
             // Process.Start throws if the path is empty or has no associated program. In that case
             // the wizard does not advance.
-            System.Diagnostics.Process.Start(ActivationCode);
+            System.Diagnostics.Process.Start(OutputFolder);
             wizard.ClickNext();
             nextButton.Text = "Browse XML File";
             StatusLabel.Text = "Select XML File";
@@ -127,13 +127,13 @@ namespace Office365ToPSTConverter
         }
 
         /// <summary>
-        /// When connecting_thread is false, the stored errormessage replaces the status text.
+        /// When connected is false, the stored errormessage replaces the status text.
         /// Otherwise the status text is left as it was. The progress bar stops animating in both
         /// cases.
         /// </summary>
         private void ShowConnectResult()
         {
-            if (!connecting_thread)
+            if (!connected)
             {
                 footerStatusLabel.Text = errormessage;
             }
@@ -147,7 +147,7 @@ namespace Office365ToPSTConverter
         /// Accepts the server certificate only when SslPolicyErrors reports no problem. Any chain,
         /// name or availability error rejects the connection.
         /// </summary>
-        private static bool AcceptAnyCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        private static bool AcceptValidCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
             return sslPolicyErrors == SslPolicyErrors.None;
         }

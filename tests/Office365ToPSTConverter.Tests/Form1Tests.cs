@@ -151,7 +151,7 @@ namespace Office365ToPSTConverter.Tests
             UserMailBoxFolder inbox = new UserMailBoxFolder { FolderNode = root.Nodes.Add("Inbox"), folder = (Microsoft.Exchange.WebServices.Data.Folder)Activator.CreateInstance(typeof(Microsoft.Exchange.WebServices.Data.Folder), true) };
             form.userMailBox.Add(new UserMailBox { username = root.Text, RootNode = root, folderList = new List<UserMailBoxFolder> { inbox } });
             root.Checked = true;
-            Set("ActivationCode", Path.GetTempPath());
+            Set("OutputFolder", Path.GetTempPath());
             Click("nextButton");
             Pump(() => Wizard.CurrentPageIndex == 5);
             Assert.Equal("1 items or folders could not be exported", Control("finishMessageLabel").Text);
