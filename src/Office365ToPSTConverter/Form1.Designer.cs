@@ -57,12 +57,12 @@ namespace Office365ToPSTConverter
 			this.finishPictureBox1 = new PictureBox();
 			this.loginHeaderLabel = new Label();
 			this.progressLabel = new Label();
-			this.emailTextBox = new TextBox();
+			this.passwordTextBox = new TextBox();
 			this.exchangeVersionComboBox = new ComboBox();
 			this.exportProgressBar = new ProgressBar();
-			this.browseButton = new Button();
+			this.signInButton = new Button();
 			this.serverLabel = new Label();
-			this.emailTextBox2 = new TextBox();
+			this.usernameTextBox = new TextBox();
 			this.userLabel = new Label();
 			this.exchangeRadioButton = new RadioButton();
 			this.usernameLabel = new Label();
@@ -95,7 +95,7 @@ namespace Office365ToPSTConverter
 			this.optionsLabel = new Label();
 			this.cpuLabel = new Label();
 			this.exportPage = new AdvancedWizardControl.WizardPages.AdvancedWizardPage();
-			this.cancelButton = new Button();
+			this.browseFolderButton = new Button();
 			this.folderPathTextBox = new TextBox();
 			this.logLabel = new Label();
 			this.summaryPanel = new Panel();
@@ -463,12 +463,12 @@ namespace Office365ToPSTConverter
 			this.loginPage.BackColor = Color.White;
 			this.loginPage.Controls.Add(this.loadingPanel);
 			this.loginPage.Controls.Add(this.progressLabel);
-			this.loginPage.Controls.Add(this.emailTextBox);
+			this.loginPage.Controls.Add(this.passwordTextBox);
 			this.loginPage.Controls.Add(this.exchangeVersionComboBox);
 			this.loginPage.Controls.Add(this.exportProgressBar);
-			this.loginPage.Controls.Add(this.browseButton);
+			this.loginPage.Controls.Add(this.signInButton);
 			this.loginPage.Controls.Add(this.serverLabel);
-			this.loginPage.Controls.Add(this.emailTextBox2);
+			this.loginPage.Controls.Add(this.usernameTextBox);
 			this.loginPage.Controls.Add(this.userLabel);
 			this.loginPage.Controls.Add(this.exchangeRadioButton);
 			this.loginPage.Controls.Add(this.usernameLabel);
@@ -534,19 +534,19 @@ namespace Office365ToPSTConverter
 			this.progressLabel.TabIndex = 46;
 			this.progressLabel.Text = "Login Process :";
 			// 
-			// emailTextBox
+			// passwordTextBox
 			// 
-			this.emailTextBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
+			this.passwordTextBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
 			| AnchorStyles.Right)));
-			this.emailTextBox.ForeColor = SystemColors.ActiveCaptionText;
-			this.emailTextBox.Location = new Point(149, 224);
-			this.emailTextBox.Name = "emailTextBox";
-			this.emailTextBox.Size = new Size(579, 20);
-			this.emailTextBox.TabIndex = 37;
+			this.passwordTextBox.ForeColor = SystemColors.ActiveCaptionText;
+			this.passwordTextBox.Location = new Point(149, 224);
+			this.passwordTextBox.Name = "passwordTextBox";
+			this.passwordTextBox.Size = new Size(579, 20);
+			this.passwordTextBox.TabIndex = 37;
 			// The field is masked because it sits on the Password row: serverLabel is at Y 225 and
-			// this box is at Y 224. The username is entered in emailTextBox2, on the Username row
+			// this box is at Y 224. The username is entered in usernameTextBox, on the Username row
 			// at Y 190.
-			this.emailTextBox.UseSystemPasswordChar = true;
+			this.passwordTextBox.UseSystemPasswordChar = true;
 			// 
 			// exchangeVersionComboBox
 			// 
@@ -583,20 +583,20 @@ namespace Office365ToPSTConverter
 			this.exportProgressBar.Style = ProgressBarStyle.Continuous;
 			this.exportProgressBar.TabIndex = 47;
 			// 
-			// browseButton
+			// signInButton
 			// 
-			this.browseButton.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-			this.browseButton.BackColor = Color.DeepSkyBlue;
-			this.browseButton.FlatStyle = FlatStyle.Flat;
-			this.browseButton.Font = new Font("Arial", 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((0)));
-			this.browseButton.ForeColor = Color.White;
-			this.browseButton.Location = new Point(570, 260);
-			this.browseButton.Name = "browseButton";
-			this.browseButton.Size = new Size(158, 35);
-			this.browseButton.TabIndex = 33;
-			this.browseButton.Text = "Signin";
-			this.browseButton.UseVisualStyleBackColor = false;
-			this.browseButton.Click += new EventHandler(this.OnConnectClick);
+			this.signInButton.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+			this.signInButton.BackColor = Color.DeepSkyBlue;
+			this.signInButton.FlatStyle = FlatStyle.Flat;
+			this.signInButton.Font = new Font("Arial", 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((0)));
+			this.signInButton.ForeColor = Color.White;
+			this.signInButton.Location = new Point(570, 260);
+			this.signInButton.Name = "signInButton";
+			this.signInButton.Size = new Size(158, 35);
+			this.signInButton.TabIndex = 33;
+			this.signInButton.Text = "Signin";
+			this.signInButton.UseVisualStyleBackColor = false;
+			this.signInButton.Click += new EventHandler(this.OnConnectClick);
 			// 
 			// serverLabel
 			// 
@@ -609,15 +609,15 @@ namespace Office365ToPSTConverter
 			this.serverLabel.TabIndex = 35;
 			this.serverLabel.Text = "Password :";
 			// 
-			// emailTextBox2
+			// usernameTextBox
 			// 
-			this.emailTextBox2.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
+			this.usernameTextBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
 			| AnchorStyles.Right)));
-			this.emailTextBox2.ForeColor = SystemColors.ActiveCaptionText;
-			this.emailTextBox2.Location = new Point(149, 190);
-			this.emailTextBox2.Name = "emailTextBox2";
-			this.emailTextBox2.Size = new Size(579, 20);
-			this.emailTextBox2.TabIndex = 36;
+			this.usernameTextBox.ForeColor = SystemColors.ActiveCaptionText;
+			this.usernameTextBox.Location = new Point(149, 190);
+			this.usernameTextBox.Name = "usernameTextBox";
+			this.usernameTextBox.Size = new Size(579, 20);
+			this.usernameTextBox.TabIndex = 36;
 			// 
 			// userLabel
 			// 
@@ -1070,7 +1070,7 @@ namespace Office365ToPSTConverter
 			// 
 			// exportPage
 			// 
-			this.exportPage.Controls.Add(this.cancelButton);
+			this.exportPage.Controls.Add(this.browseFolderButton);
 			this.exportPage.Controls.Add(this.folderPathTextBox);
 			this.exportPage.Controls.Add(this.logLabel);
 			this.exportPage.Controls.Add(this.summaryPanel);
@@ -1090,21 +1090,21 @@ namespace Office365ToPSTConverter
 			this.exportPage.SubTitleFont = new Font("Verdana", 8F);
 			this.exportPage.TabIndex = 4;
 			// 
-			// cancelButton
+			// browseFolderButton
 			// 
-			this.cancelButton.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-			this.cancelButton.FlatStyle = FlatStyle.Flat;
-			this.cancelButton.Image = ((Image)(resources.GetObject("Aiefw9RueC.Image")));
-			this.cancelButton.Location = new Point(626, 216);
-			this.cancelButton.Name = "cancelButton";
-			this.cancelButton.Size = new Size(109, 29);
-			this.cancelButton.TabIndex = 55;
-			this.cancelButton.Text = "Change";
-			this.cancelButton.TextImageRelation = TextImageRelation.ImageBeforeText;
-			this.cancelButton.UseVisualStyleBackColor = true;
+			this.browseFolderButton.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+			this.browseFolderButton.FlatStyle = FlatStyle.Flat;
+			this.browseFolderButton.Image = ((Image)(resources.GetObject("Aiefw9RueC.Image")));
+			this.browseFolderButton.Location = new Point(626, 216);
+			this.browseFolderButton.Name = "browseFolderButton";
+			this.browseFolderButton.Size = new Size(109, 29);
+			this.browseFolderButton.TabIndex = 55;
+			this.browseFolderButton.Text = "Change";
+			this.browseFolderButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+			this.browseFolderButton.UseVisualStyleBackColor = true;
 			// The Change button beside the path box opens the folder choice through
 			// BrowseFolderClick.
-			this.cancelButton.Click += new EventHandler(this.BrowseFolderClick);
+			this.browseFolderButton.Click += new EventHandler(this.BrowseFolderClick);
 			// 
 			// folderPathTextBox
 			// 

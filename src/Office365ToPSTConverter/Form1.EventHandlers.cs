@@ -87,9 +87,9 @@ namespace Office365ToPSTConverter
         {
             try
             {
-                if (browseButton.InvokeRequired == true)
+                if (signInButton.InvokeRequired == true)
                 {
-                    browseButton.Invoke(new MethodInvoker(ShowConnectingStatus));
+                    signInButton.Invoke(new MethodInvoker(ShowConnectingStatus));
                 }
 
                 else
@@ -103,9 +103,9 @@ namespace Office365ToPSTConverter
 
                 this.connected = TryConnectExchange(username, password, domain_name);
 
-                if (browseButton.InvokeRequired == true)
+                if (signInButton.InvokeRequired == true)
                 {
-                    browseButton.Invoke(new MethodInvoker(ShowConnectResult));
+                    signInButton.Invoke(new MethodInvoker(ShowConnectResult));
                 }
 
                 else
@@ -544,9 +544,9 @@ namespace Office365ToPSTConverter
 
         private void ProcessMailboxes(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (this.browseButton.InvokeRequired == true)
+            if (this.signInButton.InvokeRequired == true)
             {
-                this.browseButton.Invoke(new MethodInvoker(LoadMailboxes));
+                this.signInButton.Invoke(new MethodInvoker(LoadMailboxes));
             }
 
             else
@@ -584,9 +584,9 @@ namespace Office365ToPSTConverter
                     folderTree.SelectedNode = RootNode;
                 }
 
-                emailTextBox.Enabled = false;
-                emailTextBox2.Enabled = false;
-                browseButton.Enabled = false;
+                passwordTextBox.Enabled = false;
+                usernameTextBox.Enabled = false;
+                signInButton.Enabled = false;
 
                 footerStatusLabel.Text = "";
             }
@@ -598,25 +598,25 @@ namespace Office365ToPSTConverter
 
             if (exchangeRadioButton.Checked)
             {
-                if (string.IsNullOrEmpty(emailTextBox2.Text))
+                if (string.IsNullOrEmpty(usernameTextBox.Text))
                 {
                     System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.GetString(14206), this.productInfo.pd_title);
 
-                    emailTextBox2.Focus();
+                    usernameTextBox.Focus();
                 }
 
-                else if (string.IsNullOrEmpty(emailTextBox.Text))
+                else if (string.IsNullOrEmpty(passwordTextBox.Text))
                 {
                     System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.GetString(14270), this.productInfo.pd_title);
 
-                    emailTextBox.Focus();
+                    passwordTextBox.Focus();
                 }
 
-                else if (this.IsValidEmail(emailTextBox2.Text) == false)
+                else if (this.IsValidEmail(usernameTextBox.Text) == false)
                 {
                     System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.GetString(14324), this.productInfo.pd_title);
 
-                    emailTextBox2.Focus();
+                    usernameTextBox.Focus();
                 }
 
                 else
@@ -625,7 +625,7 @@ namespace Office365ToPSTConverter
 
                     this.exportProgressBar.Style = ProgressBarStyle.Marquee;
 
-                    ConnectToExchange(emailTextBox2.Text, emailTextBox.Text, exchangeVersionComboBox.Text, "");
+                    ConnectToExchange(usernameTextBox.Text, passwordTextBox.Text, exchangeVersionComboBox.Text, "");
 
                     this.exportProgressBar.Style = ProgressBarStyle.Continuous;
 
@@ -635,7 +635,7 @@ namespace Office365ToPSTConverter
 
                         infoLabel.Text = StringLookup.StringLookup.GetString(14480);
 
-                        MailBoxList = GetMailboxesViaPowerShell(true, "", emailTextBox.Text, emailTextBox2.Text);
+                        MailBoxList = GetMailboxesViaPowerShell(true, "", passwordTextBox.Text, usernameTextBox.Text);
 
                         if (MailBoxList.Count <= 1)
                         {
@@ -643,7 +643,7 @@ namespace Office365ToPSTConverter
 
                             if (MailBoxList.Count == 0)
                             {
-                                MailBoxList.Add(emailTextBox2.Text);
+                                MailBoxList.Add(usernameTextBox.Text);
                             }
                         }
 
@@ -652,7 +652,7 @@ namespace Office365ToPSTConverter
                             this.usertype = StringLookup.StringLookup.GetString(14514);
                         }
 
-                        browseButton.Text = StringLookup.StringLookup.GetString(14544);
+                        signInButton.Text = StringLookup.StringLookup.GetString(14544);
 
                         if (MailBoxList.Count > 0)
                         {
@@ -668,9 +668,9 @@ namespace Office365ToPSTConverter
                         {
                             mailboxesLoaded = true;
 
-                            emailTextBox.Enabled = false;
-                            emailTextBox2.Enabled = false;
-                            browseButton.Enabled = false;
+                            passwordTextBox.Enabled = false;
+                            usernameTextBox.Enabled = false;
+                            signInButton.Enabled = false;
 
                             footerStatusLabel.Text = "";
                         }
@@ -684,13 +684,13 @@ namespace Office365ToPSTConverter
                     {
                         loginPage.Enabled = true;
 
-                        emailTextBox.Enabled = true;
-                        emailTextBox2.Enabled = true;
-                        browseButton.Enabled = true;
+                        passwordTextBox.Enabled = true;
+                        usernameTextBox.Enabled = true;
+                        signInButton.Enabled = true;
 
                         this.exportProgressBar.Style = ProgressBarStyle.Blocks;
 
-                        browseButton.Text = StringLookup.StringLookup.GetString(14566);
+                        signInButton.Text = StringLookup.StringLookup.GetString(14566);
 
                         footerStatusLabel.Text = StringLookup.StringLookup.GetString(14598) + errormessage;
                     }
@@ -715,18 +715,18 @@ namespace Office365ToPSTConverter
                     exchangeVersionComboBox.Focus();
                 }
 
-                else if (string.IsNullOrEmpty(emailTextBox2.Text))
+                else if (string.IsNullOrEmpty(usernameTextBox.Text))
                 {
                     System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.GetString(14868), this.productInfo.pd_title);
 
-                    emailTextBox2.Focus();
+                    usernameTextBox.Focus();
                 }
 
-                else if (string.IsNullOrEmpty(emailTextBox.Text))
+                else if (string.IsNullOrEmpty(passwordTextBox.Text))
                 {
                     System.Windows.Forms.MessageBox.Show(StringLookup.StringLookup.GetString(14900), this.productInfo.pd_title);
 
-                    emailTextBox.Focus();
+                    passwordTextBox.Focus();
                 }
 
                 else
@@ -735,7 +735,7 @@ namespace Office365ToPSTConverter
 
                     this.exportProgressBar.Style = ProgressBarStyle.Marquee;
 
-                    ConnectToExchange(emailTextBox2.Text, emailTextBox.Text, exchangeVersionComboBox.Text, domainTextBox.Text);
+                    ConnectToExchange(usernameTextBox.Text, passwordTextBox.Text, exchangeVersionComboBox.Text, domainTextBox.Text);
 
                     this.exportProgressBar.Style = ProgressBarStyle.Continuous;
 
@@ -745,7 +745,7 @@ namespace Office365ToPSTConverter
 
                         infoLabel.Text = StringLookup.StringLookup.GetString(14480);
 
-                        MailBoxList = GetMailboxesViaPowerShell(false, domainTextBox.Text, emailTextBox.Text, emailTextBox2.Text);
+                        MailBoxList = GetMailboxesViaPowerShell(false, domainTextBox.Text, passwordTextBox.Text, usernameTextBox.Text);
 
                         if (MailBoxList.Count <= 1)
                         {
@@ -753,7 +753,7 @@ namespace Office365ToPSTConverter
 
                             if (MailBoxList.Count == 0)
                             {
-                                MailBoxList.Add(emailTextBox2.Text);
+                                MailBoxList.Add(usernameTextBox.Text);
                             }
                         }
 
@@ -762,7 +762,7 @@ namespace Office365ToPSTConverter
                             this.usertype = StringLookup.StringLookup.GetString(14514);
                         }
 
-                        browseButton.Text = StringLookup.StringLookup.GetString(14544);
+                        signInButton.Text = StringLookup.StringLookup.GetString(14544);
 
                         if (MailBoxList.Count > 0)
                         {
@@ -777,9 +777,9 @@ namespace Office365ToPSTConverter
                         {
                             mailboxesLoaded = true;
 
-                            browseButton.Enabled = false;
-                            emailTextBox.Enabled = false;
-                            emailTextBox2.Enabled = false;
+                            signInButton.Enabled = false;
+                            passwordTextBox.Enabled = false;
+                            usernameTextBox.Enabled = false;
 
                             footerStatusLabel.Text = "";
                         }
@@ -791,13 +791,13 @@ namespace Office365ToPSTConverter
 
                     else
                     {
-                        emailTextBox.Enabled = true;
-                        emailTextBox2.Enabled = true;
-                        browseButton.Enabled = true;
+                        passwordTextBox.Enabled = true;
+                        usernameTextBox.Enabled = true;
+                        signInButton.Enabled = true;
 
                         this.exportProgressBar.Style = ProgressBarStyle.Blocks;
 
-                        browseButton.Text = StringLookup.StringLookup.GetString(14566);
+                        signInButton.Text = StringLookup.StringLookup.GetString(14566);
 
                         footerStatusLabel.Text = StringLookup.StringLookup.GetString(14598) + errormessage;
                     }

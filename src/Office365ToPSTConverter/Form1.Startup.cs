@@ -185,11 +185,11 @@ namespace Office365ToPSTConverter
         private Label progressLabel;
 
         private Label emailLabel;
-        private TextBox emailTextBox;
-        private Button browseButton;
+        private TextBox passwordTextBox;
+        private Button signInButton;
         private ComboBox exchangeVersionComboBox;
         private Label serverLabel;
-        private TextBox emailTextBox2;
+        private TextBox usernameTextBox;
         private Label userLabel;
         private RadioButton exchangeRadioButton;
         private Label connectionLabel;
@@ -219,7 +219,7 @@ namespace Office365ToPSTConverter
         private RadioButton selectedFolderRadioButton;
         private Panel summaryPanel;
         private Label summaryLabel;
-        private Button cancelButton;
+        private Button browseFolderButton;
         private TextBox folderPathTextBox;
         private Label logLabel;
         private Panel progressPanel;

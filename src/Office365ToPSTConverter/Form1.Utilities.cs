@@ -199,9 +199,9 @@ namespace Office365ToPSTConverter
             
                     // The input fields are locked once the mailboxes are loaded, so the account
                     // list cannot change under the tree.
-                    emailTextBox.Enabled = false;
-                    emailTextBox2.Enabled = false;
-                    browseButton.Enabled = false;
+                    passwordTextBox.Enabled = false;
+                    usernameTextBox.Enabled = false;
+                    signInButton.Enabled = false;
                     footerStatusLabel.Text = "";
 
         }

@@ -69,14 +69,14 @@ namespace Office365ToPSTConverter.Tests
         [Fact]
         public void EachEmptyOrInvalidFieldGivesItsMessageAndNoConnection()
         {
-            Click("browseButton");
-            Control("emailTextBox2").Text = "not an address";
-            Control("emailTextBox").Text = "secret";
-            Click("browseButton");
+            Click("signInButton");
+            Control("usernameTextBox").Text = "not an address";
+            Control("passwordTextBox").Text = "secret";
+            Click("signInButton");
             ((RadioButton)Control("domainRadioButton")).Checked = true;
-            Click("browseButton");
+            Click("signInButton");
             Control("domainTextBox").Text = "tenant";
-            Click("browseButton");
+            Click("signInButton");
 
             Pump(() => dialogs.Count == 4);
             Assert.Equal(new[] { "#14206", "#14324", "#14660", "#14778" }, dialogs);
@@ -93,10 +93,10 @@ namespace Office365ToPSTConverter.Tests
             Assert.Equal("#12936", Get("ServiceNameText"));
             Control("domainTextBox").Text = "tenant";
             ((ComboBox)Control("exchangeVersionComboBox")).SelectedIndex = 1;
-            Control("emailTextBox2").Text = "user@mailtools.example";
-            Control("emailTextBox").Text = "secret";
+            Control("usernameTextBox").Text = "user@mailtools.example";
+            Control("passwordTextBox").Text = "secret";
 
-            Click("browseButton");
+            Click("signInButton");
             Pump(() => dialogs.Count == 1 && !((Thread)Get("connectThread")).IsAlive);
 
             string error = (string)Get("errormessage");
@@ -104,13 +104,13 @@ namespace Office365ToPSTConverter.Tests
             Assert.Equal(error, dialogs[0]);
             Assert.Contains(error, Control("footerStatusLabel").Text);
             Assert.False((bool)Get("mailboxesLoaded"));
-            Assert.All(new[] { "emailTextBox", "emailTextBox2", "browseButton", "loginPage" }, name => Assert.True(Control(name).Enabled));
+            Assert.All(new[] { "passwordTextBox", "usernameTextBox", "signInButton", "loginPage" }, name => Assert.True(Control(name).Enabled));
             Click("exchangeRadioButton");
             Assert.False(Control("domainTextBox").Enabled);
 
             // A service name that neither branch matches ends the sign-in instead of waiting forever.
             Set("ServiceNameText", "");
-            Click("browseButton");
+            Click("signInButton");
             Assert.Equal("#14598", Control("footerStatusLabel").Text);
             Assert.True(Control("loginPage").Enabled);
         }
