@@ -32,8 +32,8 @@ namespace Office365ToPSTConverter
 			this.mainMenu = new MenuStrip();
 			this.fileMenuItem = new ToolStripMenuItem();
 			this.toolsMenuItem = new ToolStripMenuItem();
-			this.helpMenuItem = new ToolStripMenuItem();
 			this.exitMenuItem = new ToolStripMenuItem();
+			this.helpMenuItem = new ToolStripMenuItem();
 			this.aboutMenuItem = new ToolStripMenuItem();
 			this.settingsMenuItem = new ToolStripMenuItem();
 			this.headerPanel = new Panel();
@@ -59,7 +59,7 @@ namespace Office365ToPSTConverter
 			this.progressLabel = new Label();
 			this.passwordTextBox = new TextBox();
 			this.exchangeVersionComboBox = new ComboBox();
-			this.exportProgressBar = new ProgressBar();
+			this.signInProgressBar = new ProgressBar();
 			this.signInButton = new Button();
 			this.serverLabel = new Label();
 			this.usernameTextBox = new TextBox();
@@ -69,14 +69,14 @@ namespace Office365ToPSTConverter
 			this.domainRadioButton = new RadioButton();
 			this.domainTextBox = new TextBox();
 			this.credentialLabel = new Label();
-			this.loginPage2 = new AdvancedWizardControl.WizardPages.AdvancedWizardPage();
+			this.folderTreePage = new AdvancedWizardControl.WizardPages.AdvancedWizardPage();
 			this.folderTree = new TreeView();
 			this.imageList = new ImageList(this.components);
 			this.treePanel = new Panel();
 			this.finishPictureBox2 = new PictureBox();
 			this.folderHeaderLabel = new Label();
 			this.treeLabel = new Label();
-			this.folderPage = new AdvancedWizardControl.WizardPages.AdvancedWizardPage();
+			this.optionsPage = new AdvancedWizardControl.WizardPages.AdvancedWizardPage();
 			this.optionsLayout = new TableLayoutPanel();
 			this.iconPictureBox1 = new PictureBox();
 			this.iconPictureBox2 = new PictureBox();
@@ -150,10 +150,10 @@ namespace Office365ToPSTConverter
 			this.loginPage.SuspendLayout();
 			this.loadingPanel.SuspendLayout();
 			((ISupportInitialize)(this.finishPictureBox1)).BeginInit();
-			this.loginPage2.SuspendLayout();
+			this.folderTreePage.SuspendLayout();
 			this.treePanel.SuspendLayout();
 			((ISupportInitialize)(this.finishPictureBox2)).BeginInit();
-			this.folderPage.SuspendLayout();
+			this.optionsPage.SuspendLayout();
 			this.optionsLayout.SuspendLayout();
 			((ISupportInitialize)(this.iconPictureBox1)).BeginInit();
 			((ISupportInitialize)(this.iconPictureBox2)).BeginInit();
@@ -185,11 +185,11 @@ namespace Office365ToPSTConverter
 			this.mainMenu.AutoSize = false;
 			this.mainMenu.BackColor = Color.WhiteSmoke;
 			this.mainMenu.GripStyle = ToolStripGripStyle.Visible;
-			// Only fileMenuItem and exitMenuItem sit on the menu bar itself. The other menu items
+			// Only fileMenuItem and helpMenuItem sit on the menu bar itself. The other menu items
 			// are added below as their drop-down children.
 			this.mainMenu.Items.AddRange(new ToolStripItem[] {
 			this.fileMenuItem,
-			this.exitMenuItem});
+			this.helpMenuItem});
 			this.mainMenu.Location = new Point(0, 0);
 			this.mainMenu.Name = "mainMenu";
 			this.mainMenu.Padding = new Padding(6, 0, 0, 0);
@@ -202,7 +202,7 @@ namespace Office365ToPSTConverter
 			this.fileMenuItem.BackColor = Color.Transparent;
 			this.fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
 			this.toolsMenuItem,
-			this.helpMenuItem});
+			this.exitMenuItem});
 			this.fileMenuItem.Image = ((Image)(resources.GetObject("xw0HwF2DWK.Image")));
 			this.fileMenuItem.Name = "fileMenuItem";
 			this.fileMenuItem.Size = new Size(95, 28);
@@ -216,25 +216,25 @@ namespace Office365ToPSTConverter
 			this.toolsMenuItem.Text = "PrZ1uKw0UY";
 			// The drop-down entries under the menu bar get their handlers here.
 			this.toolsMenuItem.Click += new EventHandler(this.OnReloadClicked);
-			this.helpMenuItem.Click += new EventHandler(this.ExitClick);
-			// 
-			// helpMenuItem
-			// 
-			this.helpMenuItem.Image = ((Image)(resources.GetObject("Mv5HRlcFRx.Image")));
-			this.helpMenuItem.Name = "helpMenuItem";
-			this.helpMenuItem.Size = new Size(108, 22);
-			this.helpMenuItem.Text = "Exit";
+			this.exitMenuItem.Click += new EventHandler(this.ExitClick);
 			// 
 			// exitMenuItem
 			// 
-			this.exitMenuItem.BackColor = Color.Transparent;
-			this.exitMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+			this.exitMenuItem.Image = ((Image)(resources.GetObject("Mv5HRlcFRx.Image")));
+			this.exitMenuItem.Name = "exitMenuItem";
+			this.exitMenuItem.Size = new Size(108, 22);
+			this.exitMenuItem.Text = "Exit";
+			// 
+			// helpMenuItem
+			// 
+			this.helpMenuItem.BackColor = Color.Transparent;
+			this.helpMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
 			this.aboutMenuItem,
 			this.settingsMenuItem});
-			this.exitMenuItem.Image = ((Image)(resources.GetObject("VaZH7Ahjb6.Image")));
-			this.exitMenuItem.Name = "exitMenuItem";
-			this.exitMenuItem.Size = new Size(102, 28);
-			this.exitMenuItem.Text = "Help/About";
+			this.helpMenuItem.Image = ((Image)(resources.GetObject("VaZH7Ahjb6.Image")));
+			this.helpMenuItem.Name = "helpMenuItem";
+			this.helpMenuItem.Size = new Size(102, 28);
+			this.helpMenuItem.Text = "Help/About";
 			// 
 			// aboutMenuItem
 			// 
@@ -425,8 +425,8 @@ namespace Office365ToPSTConverter
 			// Pages are added both as child controls, so they are hosted, and to WizardPages,
 			// which sets their order.
 			this.wizard.Controls.Add(this.loginPage);
-			this.wizard.Controls.Add(this.loginPage2);
-			this.wizard.Controls.Add(this.folderPage);
+			this.wizard.Controls.Add(this.folderTreePage);
+			this.wizard.Controls.Add(this.optionsPage);
 			this.wizard.Controls.Add(this.exportPage);
 			this.wizard.Controls.Add(this.progressPage);
 			this.wizard.Controls.Add(this.finishPage);
@@ -445,12 +445,12 @@ namespace Office365ToPSTConverter
 			this.wizard.Size = new Size(759, 480);
 			this.wizard.TabIndex = 13;
 			this.wizard.TouchScreen = false;
-			// The order of WizardPages gives page indexes 0 to 5: loginPage, loginPage2,
-			// folderPage, exportPage, progressPage, finishPage. Each page's PreviousPage value
+			// The order of WizardPages gives page indexes 0 to 5: loginPage, folderTreePage,
+			// optionsPage, exportPage, progressPage, finishPage. Each page's PreviousPage value
 			// refers to these indexes, so reordering pages means updating those values.
 			this.wizard.WizardPages.Add(this.loginPage);
-			this.wizard.WizardPages.Add(this.loginPage2);
-			this.wizard.WizardPages.Add(this.folderPage);
+			this.wizard.WizardPages.Add(this.folderTreePage);
+			this.wizard.WizardPages.Add(this.optionsPage);
 			this.wizard.WizardPages.Add(this.exportPage);
 			this.wizard.WizardPages.Add(this.progressPage);
 			this.wizard.WizardPages.Add(this.finishPage);
@@ -465,7 +465,7 @@ namespace Office365ToPSTConverter
 			this.loginPage.Controls.Add(this.progressLabel);
 			this.loginPage.Controls.Add(this.passwordTextBox);
 			this.loginPage.Controls.Add(this.exchangeVersionComboBox);
-			this.loginPage.Controls.Add(this.exportProgressBar);
+			this.loginPage.Controls.Add(this.signInProgressBar);
 			this.loginPage.Controls.Add(this.signInButton);
 			this.loginPage.Controls.Add(this.serverLabel);
 			this.loginPage.Controls.Add(this.usernameTextBox);
@@ -572,16 +572,16 @@ namespace Office365ToPSTConverter
 			this.exchangeVersionComboBox.Size = new Size(579, 21);
 			this.exchangeVersionComboBox.TabIndex = 42;
 			// 
-			// exportProgressBar
+			// signInProgressBar
 			// 
-			this.exportProgressBar.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
+			this.signInProgressBar.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
 			| AnchorStyles.Right)));
-			this.exportProgressBar.ForeColor = SystemColors.ActiveCaptionText;
-			this.exportProgressBar.Location = new Point(12, 301);
-			this.exportProgressBar.Name = "exportProgressBar";
-			this.exportProgressBar.Size = new Size(716, 10);
-			this.exportProgressBar.Style = ProgressBarStyle.Continuous;
-			this.exportProgressBar.TabIndex = 47;
+			this.signInProgressBar.ForeColor = SystemColors.ActiveCaptionText;
+			this.signInProgressBar.Location = new Point(12, 301);
+			this.signInProgressBar.Name = "signInProgressBar";
+			this.signInProgressBar.Size = new Size(716, 10);
+			this.signInProgressBar.Style = ProgressBarStyle.Continuous;
+			this.signInProgressBar.TabIndex = 47;
 			// 
 			// signInButton
 			// 
@@ -700,30 +700,30 @@ namespace Office365ToPSTConverter
 			this.credentialLabel.TabIndex = 40;
 			this.credentialLabel.Text = "Tenant Name :";
 			// 
-			// loginPage2
+			// folderTreePage
 			// 
-			this.loginPage2.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
+			this.folderTreePage.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
 			| AnchorStyles.Left) 
 			| AnchorStyles.Right)));
-			this.loginPage2.BackColor = Color.White;
-			this.loginPage2.Controls.Add(this.folderTree);
-			this.loginPage2.Controls.Add(this.treePanel);
-			this.loginPage2.Controls.Add(this.treeLabel);
-			this.loginPage2.Header = false;
-			this.loginPage2.HeaderBackgroundColor = Color.White;
-			this.loginPage2.HeaderFont = new Font("Verdana", 10F, FontStyle.Bold);
-			this.loginPage2.HeaderImage = ((Image)(resources.GetObject("fxyfutYkeB.HeaderImage")));
-			this.loginPage2.HeaderImageVisible = true;
-			this.loginPage2.HeaderTitle = "";
-			this.loginPage2.Location = new Point(0, 0);
-			this.loginPage2.Name = "loginPage2";
-			this.loginPage2.PreviousPage = 0;
+			this.folderTreePage.BackColor = Color.White;
+			this.folderTreePage.Controls.Add(this.folderTree);
+			this.folderTreePage.Controls.Add(this.treePanel);
+			this.folderTreePage.Controls.Add(this.treeLabel);
+			this.folderTreePage.Header = false;
+			this.folderTreePage.HeaderBackgroundColor = Color.White;
+			this.folderTreePage.HeaderFont = new Font("Verdana", 10F, FontStyle.Bold);
+			this.folderTreePage.HeaderImage = ((Image)(resources.GetObject("fxyfutYkeB.HeaderImage")));
+			this.folderTreePage.HeaderImageVisible = true;
+			this.folderTreePage.HeaderTitle = "";
+			this.folderTreePage.Location = new Point(0, 0);
+			this.folderTreePage.Name = "folderTreePage";
+			this.folderTreePage.PreviousPage = 0;
 			// Unlike the other pages, this page is anchored rather than docked, and its size of
 			// 759 x 440 is set explicitly.
-			this.loginPage2.Size = new Size(759, 440);
-			this.loginPage2.SubTitle = "";
-			this.loginPage2.SubTitleFont = new Font("Verdana", 8F);
-			this.loginPage2.TabIndex = 2;
+			this.folderTreePage.Size = new Size(759, 440);
+			this.folderTreePage.SubTitle = "";
+			this.folderTreePage.SubTitleFont = new Font("Verdana", 8F);
+			this.folderTreePage.TabIndex = 2;
 			// 
 			// folderTree
 			// 
@@ -817,25 +817,25 @@ namespace Office365ToPSTConverter
 			this.treeLabel.TabIndex = 4;
 			this.treeLabel.Text = "(Loading, please wait)";
 			// 
-			// folderPage
+			// optionsPage
 			// 
-			this.folderPage.Controls.Add(this.optionsLayout);
-			this.folderPage.Controls.Add(this.optionsPanel);
-			this.folderPage.Controls.Add(this.cpuLabel);
-			this.folderPage.Dock = DockStyle.Fill;
-			this.folderPage.Header = false;
-			this.folderPage.HeaderBackgroundColor = Color.White;
-			this.folderPage.HeaderFont = new Font("Verdana", 10F, FontStyle.Bold);
-			this.folderPage.HeaderImage = ((Image)(resources.GetObject("EGjfELsykv.HeaderImage")));
-			this.folderPage.HeaderImageVisible = true;
-			this.folderPage.HeaderTitle = "";
-			this.folderPage.Location = new Point(0, 0);
-			this.folderPage.Name = "folderPage";
-			this.folderPage.PreviousPage = 1;
-			this.folderPage.Size = new Size(757, 478);
-			this.folderPage.SubTitle = "";
-			this.folderPage.SubTitleFont = new Font("Verdana", 8F);
-			this.folderPage.TabIndex = 3;
+			this.optionsPage.Controls.Add(this.optionsLayout);
+			this.optionsPage.Controls.Add(this.optionsPanel);
+			this.optionsPage.Controls.Add(this.cpuLabel);
+			this.optionsPage.Dock = DockStyle.Fill;
+			this.optionsPage.Header = false;
+			this.optionsPage.HeaderBackgroundColor = Color.White;
+			this.optionsPage.HeaderFont = new Font("Verdana", 10F, FontStyle.Bold);
+			this.optionsPage.HeaderImage = ((Image)(resources.GetObject("EGjfELsykv.HeaderImage")));
+			this.optionsPage.HeaderImageVisible = true;
+			this.optionsPage.HeaderTitle = "";
+			this.optionsPage.Location = new Point(0, 0);
+			this.optionsPage.Name = "optionsPage";
+			this.optionsPage.PreviousPage = 1;
+			this.optionsPage.Size = new Size(757, 478);
+			this.optionsPage.SubTitle = "";
+			this.optionsPage.SubTitleFont = new Font("Verdana", 8F);
+			this.optionsPage.TabIndex = 3;
 			// 
 			// optionsLayout
 			// 
@@ -1083,7 +1083,7 @@ namespace Office365ToPSTConverter
 			this.exportPage.HeaderTitle = "";
 			this.exportPage.Location = new Point(0, 0);
 			this.exportPage.Name = "exportPage";
-			// PreviousPage 2 points back at folderPage, the third entry in WizardPages.
+			// PreviousPage 2 points back at optionsPage, the third entry in WizardPages.
 			this.exportPage.PreviousPage = 2;
 			this.exportPage.Size = new Size(757, 478);
 			this.exportPage.SubTitle = "";
@@ -1716,13 +1716,13 @@ namespace Office365ToPSTConverter
 			this.loadingPanel.ResumeLayout(false);
 			this.loadingPanel.PerformLayout();
 			((ISupportInitialize)(this.finishPictureBox1)).EndInit();
-			this.loginPage2.ResumeLayout(false);
-			this.loginPage2.PerformLayout();
+			this.folderTreePage.ResumeLayout(false);
+			this.folderTreePage.PerformLayout();
 			this.treePanel.ResumeLayout(false);
 			this.treePanel.PerformLayout();
 			((ISupportInitialize)(this.finishPictureBox2)).EndInit();
-			this.folderPage.ResumeLayout(false);
-			this.folderPage.PerformLayout();
+			this.optionsPage.ResumeLayout(false);
+			this.optionsPage.PerformLayout();
 			this.optionsLayout.ResumeLayout(false);
 			this.optionsLayout.PerformLayout();
 			((ISupportInitialize)(this.iconPictureBox1)).EndInit();

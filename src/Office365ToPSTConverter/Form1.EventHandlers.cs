@@ -623,11 +623,11 @@ namespace Office365ToPSTConverter
                 {
                     loginPage.Enabled = false;
 
-                    this.exportProgressBar.Style = ProgressBarStyle.Marquee;
+                    this.signInProgressBar.Style = ProgressBarStyle.Marquee;
 
                     ConnectToExchange(usernameTextBox.Text, passwordTextBox.Text, exchangeVersionComboBox.Text, "");
 
-                    this.exportProgressBar.Style = ProgressBarStyle.Continuous;
+                    this.signInProgressBar.Style = ProgressBarStyle.Continuous;
 
                     if (connected == true)
                     {
@@ -688,7 +688,7 @@ namespace Office365ToPSTConverter
                         usernameTextBox.Enabled = true;
                         signInButton.Enabled = true;
 
-                        this.exportProgressBar.Style = ProgressBarStyle.Blocks;
+                        this.signInProgressBar.Style = ProgressBarStyle.Blocks;
 
                         signInButton.Text = StringLookup.StringLookup.GetString(14566);
 
@@ -733,11 +733,11 @@ namespace Office365ToPSTConverter
                 {
                     loginPage.Enabled = false;
 
-                    this.exportProgressBar.Style = ProgressBarStyle.Marquee;
+                    this.signInProgressBar.Style = ProgressBarStyle.Marquee;
 
                     ConnectToExchange(usernameTextBox.Text, passwordTextBox.Text, exchangeVersionComboBox.Text, domainTextBox.Text);
 
-                    this.exportProgressBar.Style = ProgressBarStyle.Continuous;
+                    this.signInProgressBar.Style = ProgressBarStyle.Continuous;
 
                     if (connected == true)
                     {
@@ -795,7 +795,7 @@ namespace Office365ToPSTConverter
                         usernameTextBox.Enabled = true;
                         signInButton.Enabled = true;
 
-                        this.exportProgressBar.Style = ProgressBarStyle.Blocks;
+                        this.signInProgressBar.Style = ProgressBarStyle.Blocks;
 
                         signInButton.Text = StringLookup.StringLookup.GetString(14566);
 

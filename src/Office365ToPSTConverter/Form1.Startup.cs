@@ -148,9 +148,9 @@ namespace Office365ToPSTConverter
 
         private ToolStripMenuItem toolsMenuItem;
 
-        private ToolStripMenuItem helpMenuItem;
-
         private ToolStripMenuItem exitMenuItem;
+
+        private ToolStripMenuItem helpMenuItem;
 
         private Panel headerPanel;
 
@@ -171,9 +171,9 @@ namespace Office365ToPSTConverter
         private Panel buttonPanel;
 
         private PictureBox logoPictureBox;
-        private AdvancedWizardPage loginPage2;
+        private AdvancedWizardPage folderTreePage;
         private AdvancedWizardPage loginPage;
-        private AdvancedWizardPage folderPage;
+        private AdvancedWizardPage optionsPage;
         private AdvancedWizardPage exportPage;
         private AdvancedWizardPage progressPage;
         private Label cpuLabel;
@@ -181,7 +181,7 @@ namespace Office365ToPSTConverter
         private Label cpuPercentLabel;
         private ProgressBar busyProgressBar;
         private Label progressCaptionLabel;
-        private ProgressBar exportProgressBar;
+        private ProgressBar signInProgressBar;
         private Label progressLabel;
 
         private Label emailLabel;

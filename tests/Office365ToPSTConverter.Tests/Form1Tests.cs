@@ -59,10 +59,10 @@ namespace Office365ToPSTConverter.Tests
             Assert.Equal(DemoTitle, form.Text);
             Assert.Equal(0, Wizard.CurrentPageIndex);
             Assert.True(Control("loginPage").Visible);
-            Assert.False(Control("folderPage").Visible);
+            Assert.False(Control("optionsPage").Visible);
             Assert.False((bool)Call("software_activation"));
             Assert.Equal("trial", Get("ActivationStatusText"));
-            ((ToolStripMenuItem)Get("helpMenuItem")).PerformClick();
+            ((ToolStripMenuItem)Get("exitMenuItem")).PerformClick();
             Assert.True(form.IsDisposed);
         }
 
