@@ -216,7 +216,7 @@ namespace Office365ToPSTConverter
 
         private static Microsoft.Exchange.WebServices.Data.ExchangeVersion ParseExchangeVersion(string versionText)
         {
-            Microsoft.Exchange.WebServices.Data.ExchangeVersion version = new Microsoft.Exchange.WebServices.Data.ExchangeVersion();
+            Microsoft.Exchange.WebServices.Data.ExchangeVersion version;
 
             if (versionText == StringLookup.StringLookup.GetString(13016))
             {

@@ -218,8 +218,6 @@ namespace Office365ToPSTConverter
                                 // Only the leading tree root, the username, is removed.
                                 string srcPath2 = srcPath.Substring(userMailBox.username.Length);
                                 srcPath2 = srcPath2.Replace(@"\", "/");
-                                srcPath2 = srcPath2.Replace(@"\", "/");
-                                srcPath2 = srcPath2.Replace(@"\", "/");
                                 // Semicolons are treated as path separators. Doubled slashes left
                                 // by the replacements are collapsed once.
                                 srcPath2 = srcPath2.Replace(@";", "/");
@@ -228,8 +226,7 @@ namespace Office365ToPSTConverter
                                 // underscore. For example, FullPath "user\12_Inbox" becomes
                                 // "\12_Inbox", then "/12_Inbox", then "Inbox".
                                 System.Text.RegularExpressions.Regex oRegEx = new System.Text.RegularExpressions.Regex(@"^(/)*(\d)*_");
-                                string destpath = oRegEx.Replace(srcPath2, "");
-                                srcPath2 = destpath;
+                                srcPath2 = oRegEx.Replace(srcPath2, "");
                                 // The folder is bound again so TotalCount and FolderClass are
                                 // current when the export starts.
                                 Microsoft.Exchange.WebServices.Data.Folder WbFolder = Microsoft.Exchange.WebServices.Data.Folder.Bind(exservices, subFolderFromAllFolder.folder.Id);

@@ -340,10 +340,10 @@ namespace Office365ToPSTConverter
             updateControl = new SetControlTextDelegate(UpdateControlCall);
             InitializeCpuTimer();
             ServicePointManager.SecurityProtocol = (SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12);
-            Run();
+            RegisterCertificateValidation();
         }
 
-        public void Run()
+        public void RegisterCertificateValidation()
         {
             ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(ValidateServerCertificate);
         }
@@ -419,12 +419,11 @@ namespace Office365ToPSTConverter
                 }
                 if (targetControl.GetType() == typeof(ProgressBar))
                 {
-                    ProgressBar progressBar = new ProgressBar();
-                    progressBar = (ProgressBar)targetControl;
+                    ProgressBar progressBar = (ProgressBar)targetControl;
                     int num = Convert.ToInt32(targetValue);
                     if (num >= progressBar.Minimum && num <= progressBar.Maximum)
                     {
-                        progressBar.Value = Convert.ToInt32(targetValue);
+                        progressBar.Value = num;
                     }
                 }
             }
